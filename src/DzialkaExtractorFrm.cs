@@ -126,7 +126,7 @@ namespace Ewid.Gml.Extractor
         /// </summary>
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            DzialkaExtractor extractor = new DzialkaExtractor(progress => Worker_ProgressChanged(null, new ProgressChangedEventArgs(progress, null)));
+            DzialkaExtractor extractor = new DzialkaExtractor(progress => backgroundWorker.ReportProgress(progress));
             List<List<string>> mainList = extractor.GetMainList(filePath);
 
             UpdateInfoLabelSafe("Wczytywanie działek do listy...");
