@@ -29,6 +29,8 @@ namespace Ewid.Gml.Extractor.Tests
         /// </summary>
         static void LoadFile(DzialkaExtractorFrm form, string path)
         {
+            // As under a debugger on Windows: the worker thread must not touch the controls.
+            Control.CheckForIllegalCrossThreadCalls = true;
             var openFileBtn = Item(form, "toolStrip3", "openFileBtn");
             Dialogs.Answer(() => openFileBtn.PerformClick(), dialog => Dialogs.OpenFile(dialog, path));
 
