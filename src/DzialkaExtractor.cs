@@ -77,9 +77,16 @@ namespace Ewid.Gml.Extractor
 
             using (XmlReader reader = XmlReader.Create(filePath, settings))
             {
-                while (reader.Read())
+                // Set after ReadNode, which already leaves the reader on the following node.
+                bool nodeRead = false;
+
+                while (nodeRead || reader.Read())
                 {
-                    if (reader.NodeType == XmlNodeType.Element)
+                    nodeRead = false;
+
+                    // The root is left to the schema check below, also in a file without an XML
+                    // declaration, where the first Read lands on it.
+                    if (reader.NodeType == XmlNodeType.Element && reader.LocalName != "FeatureCollection")
                     {
                         var childPaths = new List<string>();
                         bool isKnownElement = true;
@@ -158,8 +165,9 @@ namespace Ewid.Gml.Extractor
                         if (isKnownElement)
                         {
                             // ReadNode consumes the whole element and leaves the reader on the
-                            // following node, so the next Read does not step into its children.
+                            // following node, which the loop then takes without another Read.
                             XmlNode sourceNode = xmlDoc.ReadNode(reader);
+                            nodeRead = true;
                             XmlNode targetNode = xmlDoc.CreateElement(sourceNode.Prefix, sourceNode.LocalName, sourceNode.NamespaceURI);
 
                             // Every kept feature is assumed to carry gml:id; without it
@@ -784,15 +792,19 @@ namespace Ewid.Gml.Extractor
                 var imieOjcaNode = osobaMainNode.SelectSingleNode($"./egb:imieOjca", nsManager);
                 if (imieOjcaNode != null)
                 {
-                    // The parenthesis only closes when the mother's name follows; with the
-                    // father's name alone it stays open.
+                    // The parenthesis is closed after the mother's name, or at once when there is
+                    // none; the mother's name alone opens it.
                     result = result + " (" + imieOjcaNode.InnerText;
                 }
 
                 var imieMatkiNode = osobaMainNode.SelectSingleNode($"./egb:imieMatki", nsManager);
                 if (imieMatkiNode != null)
                 {
-                    result = result + ", " + imieMatkiNode.InnerText + ")";
+                    result = result + (imieOjcaNode != null ? ", " : " (") + imieMatkiNode.InnerText + ")";
+                }
+                else if (imieOjcaNode != null)
+                {
+                    result += ")";
                 }
             }
 

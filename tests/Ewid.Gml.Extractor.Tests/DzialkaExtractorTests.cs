@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -28,6 +30,17 @@ namespace Ewid.Gml.Extractor.Tests
             Assert.Equal(3, rows.Count);
             Assert.Equal(5, progress[0]);
             Assert.Equal(100, progress[progress.Count - 1]);
+        }
+
+        [Fact]
+        public void GetMainList_FeaturesSideBySideInOneMember_ReadsEveryOne()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "egib_members.gml");
+            File.WriteAllText(path, Regex.Replace(File.ReadAllText("egib.gml"), @"</gml:featureMember>\s*<gml:featureMember>", ""));
+
+            var rows = new DzialkaExtractor(progress => { }).GetMainList(path);
+
+            Assert.Equal(new[] { "Śródmieście", "Śródmieście", "Mokotów" }, rows.Select(row => row[2]));
         }
 
         [Fact]
