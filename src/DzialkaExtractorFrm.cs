@@ -145,7 +145,9 @@ namespace Ewid.Gml.Extractor
                 {
                     e.Cancel = true;
                     isCancelationPending = true;
-                    UpdateInfoLabelSafe($"Wczytano tylko część działek! {dlkList.Items.Count}/{mainList.Count}");
+                    // The rows already reported are counted here, not on the list, which belongs
+                    // to the UI thread.
+                    UpdateInfoLabelSafe($"Wczytano tylko część działek! {percentage}/{mainList.Count}");
                     return;
                 }
 
@@ -237,6 +239,15 @@ namespace Ewid.Gml.Extractor
             percentageLbl.Visible = false;
             percentageLbl.Text = "0%";
             openFileBtn.Enabled = true;
+
+            // A file that could not be read leaves the list empty; the user is told why.
+            if (e.Error != null)
+            {
+                MessageBox.Show($"Nieoczekiwany błąd w trakcie wczytywania pliku GML: \n\n{e.Error.Message}",
+                                "Podgląd EGiB z pliku GML",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Error);
+            }
         }
 
         private void stopButton_Click(object sender, EventArgs e)
@@ -296,10 +307,11 @@ namespace Ewid.Gml.Extractor
                 {
                     List<List<string>> wlDetailsList = extractor.GetDetailsList(dlkNode);
 
+                    // The error was shown already; the list stays empty and the other windows are
+                    // still refreshed.
                     if(wlDetailsList == null)
                     {
-                        wladajacyFrm.UpdateLabels();
-                        return;
+                        wlDetailsList = new List<List<string>>();
                     }
 
                     wladajacyFrm.WlList.BeginUpdate();

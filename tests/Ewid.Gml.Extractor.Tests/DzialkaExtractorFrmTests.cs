@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -25,9 +26,10 @@ namespace Ewid.Gml.Extractor.Tests
         }
 
         /// <summary>
-        /// Answers the open button's file dialog with the path and waits until the load completes.
+        /// Answers the open button's file dialog with the path and waits until the load completes;
+        /// gives the message boxes that it closed meanwhile.
         /// </summary>
-        static void LoadFile(DzialkaExtractorFrm form, string path)
+        static List<Form> LoadFile(DzialkaExtractorFrm form, string path)
         {
             // As under a debugger on Windows: the worker thread must not touch the controls.
             Control.CheckForIllegalCrossThreadCalls = true;
@@ -35,11 +37,15 @@ namespace Ewid.Gml.Extractor.Tests
             Dialogs.Answer(() => openFileBtn.PerformClick(), dialog => Dialogs.OpenFile(dialog, path));
 
             var watch = Stopwatch.StartNew();
-            while (!openFileBtn.Enabled && watch.Elapsed < TimeSpan.FromSeconds(30))
+            var boxes = Dialogs.Close(() =>
             {
-                Application.DoEvents();
-            }
+                while (!openFileBtn.Enabled && watch.Elapsed < TimeSpan.FromSeconds(30))
+                {
+                    Application.DoEvents();
+                }
+            });
             Assert.True(openFileBtn.Enabled, "the load did not complete");
+            return boxes;
         }
 
         [Fact]
@@ -102,6 +108,14 @@ namespace Ewid.Gml.Extractor.Tests
                 Assert.Equal("Ilość: 1", Item(budynki, "budStrip", "budCounter").Text);
                 Assert.Equal("Pow: 0.2000 ha", Item(klasouzytki, "kuStrip", "powierzchniaLbl").Text);
 
+                // A parcel with no JRG2 link shows the error box and still refreshes every window.
+                dlkList.SelectedItems.Clear();
+                Assert.Single(Dialogs.Close(() => dlkList.Items[2].Selected = true));
+                Assert.Equal("Ilość: 0", Item(wladajacy, "wlStrip", "wlCounter").Text);
+                Assert.Empty(budynki.BudList.Items);
+                Assert.Equal("Ilość: 0", Item(budynki, "budStrip", "budCounter").Text);
+                Assert.Equal("Pow: 0.0000 ha", Item(klasouzytki, "kuStrip", "powierzchniaLbl").Text);
+
                 // Opening another file clears the detail windows.
                 LoadFile(form, Path.GetFullPath("egib.gml"));
 
@@ -109,6 +123,25 @@ namespace Ewid.Gml.Extractor.Tests
                 Assert.Equal("Ilość: 0", Item(budynki, "budStrip", "budCounter").Text);
                 Assert.Empty(klasouzytki.KuList.Items);
                 Assert.Equal(3, dlkList.Items.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void LoadingAMalformedFile_ShowsTheErrorAndLeavesTheListEmpty()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "egib_broken.gml");
+            string text = File.ReadAllText("egib.gml");
+            File.WriteAllText(path, text.Substring(0, text.Length / 2));
+            var form = new DzialkaExtractorFrm();
+            form.Show();
+            try
+            {
+                Assert.Single(LoadFile(form, path));
+                Assert.Equal("Ilość: 0", Item(form, "dlkStrip", "dlkCounter").Text);
             }
             finally
             {
