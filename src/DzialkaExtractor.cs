@@ -428,84 +428,84 @@ namespace Ewid.Gml.Extractor
             {
                 var lst = new List<string>();
 
-                string ofFid = string.Empty;
-                string ofFnks = string.Empty;
-                string ofFRodz = string.Empty;
-                string ofFKw = string.Empty;
-                string ofFAdr = string.Empty;
-                string ofFKond = string.Empty;
-                string ofFDok = string.Empty;
-                string ofFPow = string.Empty;
+                string idBudynku = string.Empty;
+                string emptyColumn = string.Empty;
+                string rodzajWgKST = string.Empty;
+                string numerKW = string.Empty;
+                string adres = string.Empty;
+                string kondygnacje = string.Empty;
+                string dokumentWlasnosci = string.Empty;
+                string powZabudowy = string.Empty;
 
-                var ofFId = xmlNode.SelectSingleNode($"./egb:idBudynku", nsManager);
+                var idBudynkuNode = xmlNode.SelectSingleNode($"./egb:idBudynku", nsManager);
 
-                if (ofFId != null)
+                if (idBudynkuNode != null)
                 {
-                    string id = ofFId.InnerText;
+                    string id = idBudynkuNode.InnerText;
                     // Takes the text after the second dot, up to the first underscore after it. If
                     // the id does not have that shape, Substring gets a negative length and
                     // throws.
-                    int first = id.IndexOf('.');
-                    first = id.IndexOf('.', first + 1);
-                    int finall = id.IndexOf("_", first + 1);
+                    int dotIndex = id.IndexOf('.');
+                    dotIndex = id.IndexOf('.', dotIndex + 1);
+                    int underscoreIndex = id.IndexOf("_", dotIndex + 1);
 
-                    ofFid = id.Substring(first + 1, finall - first - 1);
+                    idBudynku = id.Substring(dotIndex + 1, underscoreIndex - dotIndex - 1);
                 }
 
-                var ofFPrz = xmlNode.SelectSingleNode($"./egb:rodzajWgKST", nsManager);
+                var rodzajWgKSTNode = xmlNode.SelectSingleNode($"./egb:rodzajWgKST", nsManager);
 
-                if (ofFPrz != null)
+                if (rodzajWgKSTNode != null)
                 {
-                    ofFRodz = ofFPrz.InnerText;
+                    rodzajWgKST = rodzajWgKSTNode.InnerText;
                 }
 
-                ofFAdr = GetAdres(xmlNode);
+                adres = GetAdres(xmlNode);
 
-                var ofFKw1 = xmlNode.SelectSingleNode($"./egb:liczbaKondygnacjiNadziemnych", nsManager);
-                if (ofFKw1 != null)
+                var kondygnacjeNode = xmlNode.SelectSingleNode($"./egb:liczbaKondygnacjiNadziemnych", nsManager);
+                if (kondygnacjeNode != null)
                 {
                     // The below-ground count is only appended when there is an above-ground count;
                     // otherwise the floor field stays empty.
-                    ofFKond = ofFKw1.InnerText + " / ";
+                    kondygnacje = kondygnacjeNode.InnerText + " / ";
 
-                    ofFKw1 = xmlNode.SelectSingleNode($"./egb:liczbaKondygnacjiPodziemnych", nsManager);
+                    kondygnacjeNode = xmlNode.SelectSingleNode($"./egb:liczbaKondygnacjiPodziemnych", nsManager);
 
-                    if (ofFKw1 != null)
+                    if (kondygnacjeNode != null)
                     {
-                        ofFKond += ofFKw1.InnerText;
+                        kondygnacje += kondygnacjeNode.InnerText;
                     }
                 }
 
-                var ofFKW = xmlNode.SelectSingleNode($"./egb:numerKW", nsManager);
+                var numerKWNode = xmlNode.SelectSingleNode($"./egb:numerKW", nsManager);
 
-                if (ofFKW != null)
+                if (numerKWNode != null)
                 {
-                    ofFKw = ofFKW.InnerText;
+                    numerKW = numerKWNode.InnerText;
                 }
 
-                var ofFDokW = xmlNode.SelectSingleNode($"./egb:dokumentWlasnosci", nsManager);
+                var dokumentWlasnosciNode = xmlNode.SelectSingleNode($"./egb:dokumentWlasnosci", nsManager);
 
-                if (ofFDokW != null)
+                if (dokumentWlasnosciNode != null)
                 {
-                    ofFDok = ofFDokW.InnerText;
+                    dokumentWlasnosci = dokumentWlasnosciNode.InnerText;
                 }
 
-                var ofFPowZab = xmlNode.SelectSingleNode($"./egb:powZabudowy", nsManager);
+                var powZabudowyNode = xmlNode.SelectSingleNode($"./egb:powZabudowy", nsManager);
 
-                if (ofFPowZab != null)
+                if (powZabudowyNode != null)
                 {
-                    ofFPow = ofFPowZab.InnerText;
+                    powZabudowy = powZabudowyNode.InnerText;
                 }
 
-                lst.Add(ofFid);
+                lst.Add(idBudynku);
                 // This column is always empty; it keeps the row the same shape as the list view.
-                lst.Add(ofFnks);
-                lst.Add(ofFRodz);
-                lst.Add(ofFKw);
-                lst.Add(ofFAdr);
-                lst.Add(ofFKond);
-                lst.Add(ofFDok);
-                lst.Add(ofFPow);
+                lst.Add(emptyColumn);
+                lst.Add(rodzajWgKST);
+                lst.Add(numerKW);
+                lst.Add(adres);
+                lst.Add(kondygnacje);
+                lst.Add(dokumentWlasnosci);
+                lst.Add(powZabudowy);
 
                 detailsList.Add(lst);
             }
