@@ -279,25 +279,25 @@ namespace Ewid.Gml.Extractor
 
                 XmlNode idEwidDzialki = xmlNode.SelectSingleNode("./egb:idDzialki", nsManager);
 
-                int firstDotIndex = -1;
+                int lastDotIndex = -1;
 
                 if (idEwidDzialki != null)
                 {
                     // The parcel id is the precinct id, a dot, then the parcel number. Example:
                     // "A.B.12/3" gives precinct "A.B" and number "12/3".
-                    firstDotIndex = idEwidDzialki.InnerText.LastIndexOf('.');
+                    lastDotIndex = idEwidDzialki.InnerText.LastIndexOf('.');
 
                     idDzialki = idEwidDzialki.InnerText;
                     // With no dot, LastIndexOf returns -1 and the whole id becomes the number,
                     // while the precinct stays empty.
-                    fullNr = idDzialki.Substring(firstDotIndex + 1);
+                    fullNr = idDzialki.Substring(lastDotIndex + 1);
                 }
 
                 string obrebId = string.Empty;
 
-                if (firstDotIndex != -1)
+                if (lastDotIndex != -1)
                 {
-                    obrebId = idEwidDzialki.InnerText.Substring(0, firstDotIndex);
+                    obrebId = idEwidDzialki.InnerText.Substring(0, lastDotIndex);
                 }
 
                 XmlNode obrebNode = xmlDoc.SelectSingleNode($"//egb:EGB_ObrebEwidencyjny[egb:idObrebu='{obrebId}']", nsManager);
@@ -315,10 +315,10 @@ namespace Ewid.Gml.Extractor
                     obreb = xmlNodeObreb.InnerText;
                 }
 
-                XmlNode kW1 = xmlNode.SelectSingleNode("./egb:numerKW", nsManager);
-                if (kW1 != null)
+                XmlNode kwNode = xmlNode.SelectSingleNode("./egb:numerKW", nsManager);
+                if (kwNode != null)
                 {
-                    kW = kW1.InnerText;
+                    kW = kwNode.InnerText;
                 }
 
                 XmlNode areaNode = xmlNode.SelectSingleNode("./egb:poleEwidencyjne", nsManager);
@@ -521,9 +521,9 @@ namespace Ewid.Gml.Extractor
             {
                 string jrbHref = jrbNode.Attributes[$"xlink:href"].Value;
 
-                XmlNode jrgNode = jrbNode.SelectSingleNode($"//egb:EGB_JednostkaRejestrowaBudynkow[@gml:id='{jrbHref}']", nsManager);
+                XmlNode jrbMainNode = jrbNode.SelectSingleNode($"//egb:EGB_JednostkaRejestrowaBudynkow[@gml:id='{jrbHref}']", nsManager);
 
-                var grNode = jrgNode.SelectSingleNode("./egb:grupaRejestrowa", nsManager);
+                var grNode = jrbMainNode.SelectSingleNode("./egb:grupaRejestrowa", nsManager);
 
                 if (grNode != null)
                 {
@@ -708,10 +708,10 @@ namespace Ewid.Gml.Extractor
         {
             string result = string.Empty;
 
-            var mianownik = node.SelectSingleNode($"./egb:dataNabycia", nsManager);
-            if (mianownik != null)
+            var dataNabyciaNode = node.SelectSingleNode($"./egb:dataNabycia", nsManager);
+            if (dataNabyciaNode != null)
             {
-                result = mianownik.InnerText;
+                result = dataNabyciaNode.InnerText;
             }
 
             return result;
@@ -771,10 +771,10 @@ namespace Ewid.Gml.Extractor
 
             if (osobaMainNode != null)
             {
-                var pierszyCzlonNazwiskaNode = osobaMainNode.SelectSingleNode($"./egb:pierwszyCzlonNazwiska", nsManager);
-                if (pierszyCzlonNazwiskaNode != null)
+                var pierwszyCzlonNazwiskaNode = osobaMainNode.SelectSingleNode($"./egb:pierwszyCzlonNazwiska", nsManager);
+                if (pierwszyCzlonNazwiskaNode != null)
                 {
-                    result = pierszyCzlonNazwiskaNode.InnerText;
+                    result = pierwszyCzlonNazwiskaNode.InnerText;
                 }
 
                 var pierwszeImieNode = osobaMainNode.SelectSingleNode($"./egb:pierwszeImie", nsManager);
@@ -828,10 +828,10 @@ namespace Ewid.Gml.Extractor
         {
             string result = string.Empty;
 
-            var osobaNazwa = osobaMainNode.SelectSingleNode($"./egb:nazwa", nsManager);
-            if (osobaNazwa != null)
+            var nazwa = osobaMainNode.SelectSingleNode($"./egb:nazwa", nsManager);
+            if (nazwa != null)
             {
-                result = osobaNazwa.InnerText;
+                result = nazwa.InnerText;
             }
 
             return result;
@@ -854,8 +854,8 @@ namespace Ewid.Gml.Extractor
             // Assumes a non-null node; a failed owner lookup passes null here and throws.
             if (osobaMainNode.LocalName != "emptyNode")
             {
-                XmlNode adrZemRef = xmlDoc.CreateElement("emptyNode");
-                XmlNode adrZemNode = xmlDoc.CreateElement("emptyNode");
+                XmlNode adresRef = xmlDoc.CreateElement("emptyNode");
+                XmlNode adresNode = xmlDoc.CreateElement("emptyNode");
                 string adresPath = string.Empty;
 
                 if (osobaMainNode.LocalName == "EGB_OsobaFizyczna")
@@ -897,29 +897,29 @@ namespace Ewid.Gml.Extractor
 
                 // For other node types adresPath stays empty, so the path turns into
                 // "./@xlink:href".
-                adrZemRef = osobaMainNode.SelectSingleNode($"./{adresPath}/@xlink:href", nsManager);
+                adresRef = osobaMainNode.SelectSingleNode($"./{adresPath}/@xlink:href", nsManager);
 
-                if (adrZemRef != null && adrZemRef.LocalName != "emptyNode")
+                if (adresRef != null && adresRef.LocalName != "emptyNode")
                 {
-                    var adrZemId = adrZemRef.Value;
-                    adrZemNode = osobaMainNode.SelectSingleNode($"//{adresTyp}[@gml:id='{adrZemId}']", nsManager);
+                    var adresId = adresRef.Value;
+                    adresNode = osobaMainNode.SelectSingleNode($"//{adresTyp}[@gml:id='{adresId}']", nsManager);
                 }
 
-                if (adrZemNode != null && adrZemNode.LocalName != "emptyNode")
+                if (adresNode != null && adresNode.LocalName != "emptyNode")
                 {
-                    var osobaNazwa = adrZemNode.SelectSingleNode($"./{ulica}", nsManager);
-                    if (osobaNazwa != null)
+                    var ulicaNode = adresNode.SelectSingleNode($"./{ulica}", nsManager);
+                    if (ulicaNode != null)
                     {
-                        result = osobaNazwa.InnerText + " ";
+                        result = ulicaNode.InnerText + " ";
                     }
 
-                    var nrPorzad = adrZemNode.SelectSingleNode($"./egb:numerPorzadkowy", nsManager);
+                    var nrPorzad = adresNode.SelectSingleNode($"./egb:numerPorzadkowy", nsManager);
                     if (nrPorzad != null)
                     {
                         result += nrPorzad.InnerText;
                     }
 
-                    var nrLok = adrZemNode.SelectSingleNode($"./egb:numerLokalu", nsManager);
+                    var nrLok = adresNode.SelectSingleNode($"./egb:numerLokalu", nsManager);
                     if (nrLok != null)
                     {
                         // The slash is added even when there is no house number, for example
@@ -927,21 +927,21 @@ namespace Ewid.Gml.Extractor
                         result = result + "/" + nrLok.InnerText;
                     }
 
-                    if (osobaNazwa != null || nrPorzad != null || nrLok != null)
+                    if (ulicaNode != null || nrPorzad != null || nrLok != null)
                     {
                         result += ", ";
                     }
 
-                    var kodPocz = adrZemNode.SelectSingleNode($"./egb:kodPocztowy", nsManager);
+                    var kodPocz = adresNode.SelectSingleNode($"./egb:kodPocztowy", nsManager);
                     if (kodPocz != null)
                     {
                         result = result + kodPocz.InnerText + " ";
                     }
 
-                    var miejscWl = adrZemNode.SelectSingleNode($"./{miejscowosc}", nsManager);
-                    if (miejscWl != null)
+                    var miejscowoscNode = adresNode.SelectSingleNode($"./{miejscowosc}", nsManager);
+                    if (miejscowoscNode != null)
                     {
-                        result += miejscWl.InnerText;
+                        result += miejscowoscNode.InnerText;
                     }
                 }
             }
