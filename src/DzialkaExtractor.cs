@@ -131,9 +131,7 @@ namespace Ewid.Gml.Extractor
                                 break;
 
                             case "EGB_Instytucja":
-                                // The trailing space is part of the name, so this child never
-                                // matches and the institution address is not copied.
-                                childPaths.AddRange(new[] { "egb:nazwaPelna", "egb:adresInstytucji ", "egb:adresKorespondencyjnyI" });
+                                childPaths.AddRange(new[] { "egb:nazwaPelna", "egb:adresInstytucji", "egb:adresKorespondencyjnyI" });
                                 break;
 
                             case "EGB_Malzenstwo":
@@ -222,10 +220,7 @@ namespace Ewid.Gml.Extractor
                         // lowercases everything, hence the case-insensitive compare.
                         var xsdVersion = ExtractorUtils.GetStringBetween(xsdAttr, "EGIB_", ".XSD");
 
-                        StringComparer comparer = StringComparer.OrdinalIgnoreCase;
-                        bool areEqual = comparer.Equals(XsdSchemaVersion, xsdVersion);
-
-                        if (!areEqual)
+                        if (!StringComparer.OrdinalIgnoreCase.Equals(XsdSchemaVersion, xsdVersion))
                         {
                             MessageBox.Show($"Wersja schematu .xsd pliku GML: {xsdVersion}\n" +
                                 $"Różni się od wersji narzędzia: {XsdSchemaVersion}\n" +
@@ -346,9 +341,7 @@ namespace Ewid.Gml.Extractor
         {
             // The id is placed inside the XPath unescaped; an id containing an apostrophe breaks
             // the query.
-            XmlNode dzialkaNode = xmlDoc.SelectSingleNode($"//egb:EGB_DzialkaEwidencyjna[egb:idDzialki='{id}']", nsManager);
-
-            return dzialkaNode;
+            return xmlDoc.SelectSingleNode($"//egb:EGB_DzialkaEwidencyjna[egb:idDzialki='{id}']", nsManager);
         }
 
         /// <summary>
@@ -376,8 +369,6 @@ namespace Ewid.Gml.Extractor
 
                     if (jrgNode != null)
                     {
-                        string href = jrgNode.SelectSingleNode($"./@xlink:href", nsManager).Value;
-
                         if (jrgNode.LocalName == "osobaFizyczna")
                         {
                             detailsList.Add(ProcessOsobaFizyczna(xmlNode, jrgNode));

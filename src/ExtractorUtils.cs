@@ -66,7 +66,7 @@ namespace Ewid.Gml.Extractor
             strStart = strStart.ToLower();
             strEnd = strEnd.ToLower();
 
-            if (strSource.ToLower().Contains(strStart) && strSource.Contains(strEnd))
+            if (strSource.Contains(strStart) && strSource.Contains(strEnd))
             {
                 int start, end;
 
