@@ -364,30 +364,30 @@ namespace Ewid.Gml.Extractor
 
                 foreach (XmlNode xmlNode in xmlNodes)
                 {
-                    var jrgNode = xmlNode.SelectSingleNode($"./egb:osobaFizyczna | ./egb:instytucja1 |./egb:malzenstwo | ./egb:wspolnotaGruntowa | " +
+                    var podmiotNode = xmlNode.SelectSingleNode($"./egb:osobaFizyczna | ./egb:instytucja1 |./egb:malzenstwo | ./egb:wspolnotaGruntowa | " +
                                                            $"./egb:podmiotGrupowy", nsManager);
 
-                    if (jrgNode != null)
+                    if (podmiotNode != null)
                     {
-                        if (jrgNode.LocalName == "osobaFizyczna")
+                        if (podmiotNode.LocalName == "osobaFizyczna")
                         {
-                            detailsList.Add(ProcessOsobaFizyczna(xmlNode, jrgNode));
+                            detailsList.Add(ProcessOsobaFizyczna(xmlNode, podmiotNode));
                         }
-                        else if (jrgNode.LocalName == "instytucja1")
+                        else if (podmiotNode.LocalName == "instytucja1")
                         {
-                            detailsList.Add(ProcessInstytucja(xmlNode, jrgNode));
+                            detailsList.Add(ProcessInstytucja(xmlNode, podmiotNode));
                         }
-                        else if (jrgNode.LocalName == "malzenstwo")
+                        else if (podmiotNode.LocalName == "malzenstwo")
                         {
-                            detailsList.AddRange(ProcessMalzenstwo(xmlNode, jrgNode));
+                            detailsList.AddRange(ProcessMalzenstwo(xmlNode, podmiotNode));
                         }
-                        else if (jrgNode.LocalName == "podmiotGrupowy")
+                        else if (podmiotNode.LocalName == "podmiotGrupowy")
                         {
-                            detailsList.Add(ProcessPodmiotGrupowy(xmlNode, jrgNode));
+                            detailsList.Add(ProcessPodmiotGrupowy(xmlNode, podmiotNode));
                         }
-                        else if (jrgNode.LocalName == "wspolnotaGruntowa")
+                        else if (podmiotNode.LocalName == "wspolnotaGruntowa")
                         {
-                            detailsList.Add(ProcessWspolnotaGruntowa(xmlNode, jrgNode));
+                            detailsList.Add(ProcessWspolnotaGruntowa(xmlNode, podmiotNode));
                         }
                     }
                 }
