@@ -456,10 +456,10 @@ namespace Ewid.Gml.Extractor
             DzialkaExtractorFrm form =  new DzialkaExtractorFrm()  ;
 
             // Wykonaj modyfikację stylu okna
-            int GWL_EXSTYLE = -16;
+            int GWL_STYLE = -16;
             int WS_CHILD = 0x40000000;
             // The OR keeps the existing style bits and only adds the child flag.
-            SetWindowLong(form.Handle, GWL_EXSTYLE, GetWindowLong(form.Handle, GWL_EXSTYLE) | WS_CHILD);
+            SetWindowLong(form.Handle, GWL_STYLE, GetWindowLong(form.Handle, GWL_STYLE) | WS_CHILD);
             // The style change comes first so the form behaves as a child once it is placed inside
             // the host window.
             SetParent(form.Handle, turboMapHandle);
@@ -483,9 +483,9 @@ namespace Ewid.Gml.Extractor
             wladajacyFrm = new WladajacyFrm();
 
             // Wykonaj modyfikację stylu okna
-            int GWL_EXSTYLE = -16;
+            int GWL_STYLE = -16;
             int WS_CHILD = 0x40000000;
-            SetWindowLong(wladajacyFrm.Handle, GWL_EXSTYLE, GetWindowLong(wladajacyFrm.Handle, GWL_EXSTYLE) | WS_CHILD);
+            SetWindowLong(wladajacyFrm.Handle, GWL_STYLE, GetWindowLong(wladajacyFrm.Handle, GWL_STYLE) | WS_CHILD);
             SetParent(wladajacyFrm.Handle, turboMapHandle);
             wladajacyFrm.Show();
 
@@ -513,9 +513,9 @@ namespace Ewid.Gml.Extractor
             klasouzytekFrm = new KlasouzytkiFrm();
 
             // Wykonaj modyfikację stylu okna
-            int GWL_EXSTYLE = -16;
+            int GWL_STYLE = -16;
             int WS_CHILD = 0x40000000;
-            SetWindowLong(klasouzytekFrm.Handle, GWL_EXSTYLE, GetWindowLong(klasouzytekFrm.Handle, GWL_EXSTYLE) | WS_CHILD);
+            SetWindowLong(klasouzytekFrm.Handle, GWL_STYLE, GetWindowLong(klasouzytekFrm.Handle, GWL_STYLE) | WS_CHILD);
             SetParent(klasouzytekFrm.Handle, turboMapHandle);
             klasouzytekFrm.Show();
 
@@ -537,9 +537,9 @@ namespace Ewid.Gml.Extractor
             budynkiFrm = new BudynkiFrm();
 
             // Wykonaj modyfikację stylu okna
-            int GWL_EXSTYLE = -16;
+            int GWL_STYLE = -16;
             int WS_CHILD = 0x40000000;
-            SetWindowLong(budynkiFrm.Handle, GWL_EXSTYLE, GetWindowLong(budynkiFrm.Handle, GWL_EXSTYLE) | WS_CHILD);
+            SetWindowLong(budynkiFrm.Handle, GWL_STYLE, GetWindowLong(budynkiFrm.Handle, GWL_STYLE) | WS_CHILD);
             SetParent(budynkiFrm.Handle, turboMapHandle);
             budynkiFrm.Show();
 
