@@ -131,13 +131,13 @@ namespace Ewid.Gml.Extractor
 
             UpdateInfoLabelSafe("Wczytywanie działek do listy...");
 
-            double percentage = 0;
+            double reportedItems = 0;
             int totalItems = mainList.Count;
             List<ListViewItem> listItems = new List<ListViewItem>();
 
             // Each inner list is one parcel row. Its first value goes into the hidden "Id Dzialki"
             // column, and the rest fill the visible columns in order.
-            foreach (var obrebList in mainList)
+            foreach (var dzialka in mainList)
             {
                 // On cancel, the rows already reported stay in the list. The flag makes the
                 // completion handler keep the info label and warning icon visible.
@@ -147,15 +147,15 @@ namespace Ewid.Gml.Extractor
                     isCancelationPending = true;
                     // The rows already reported are counted here, not on the list, which belongs
                     // to the UI thread.
-                    UpdateInfoLabelSafe($"Wczytano tylko część działek! {percentage}/{mainList.Count}");
+                    UpdateInfoLabelSafe($"Wczytano tylko część działek! {reportedItems}/{mainList.Count}");
                     return;
                 }
 
                 // Tworzenie nowego elementu listy
-                ListViewItem listViewItem = new ListViewItem(obrebList[0]);
-                for (int i = 1; i < obrebList.Count; i++)
+                ListViewItem listViewItem = new ListViewItem(dzialka[0]);
+                for (int i = 1; i < dzialka.Count; i++)
                 {
-                    listViewItem.SubItems.Add(obrebList[i]);
+                    listViewItem.SubItems.Add(dzialka[i]);
                 }
 
                 // Dodawanie elementu do tymczasowej listy
@@ -163,15 +163,15 @@ namespace Ewid.Gml.Extractor
 
 
                 // Aktualizacja paska postępu co 2000 elementów
-                if (percentage < totalItems * 0.90) // 90% progressu wykorzystane na wypełnienie listy
+                if (reportedItems < totalItems * 0.90) // 90% progressu wykorzystane na wypełnienie listy
                 {
 
                     // With 10,000 rows, batches go out at 2,000, 4,000 and so on, reporting 20,
                     // 40, 60 and 80. With fewer than 2,000 rows no batch is sent here.
                     if (listItems.Count == 2000)
                     {
-                        percentage += listItems.Count;
-                        int percentageProgress = (int)((percentage / totalItems) * 100);
+                        reportedItems += listItems.Count;
+                        int percentageProgress = (int)((reportedItems / totalItems) * 100);
                         backgroundWorker.ReportProgress(percentageProgress, listItems);
                         // A new list is created rather than cleared, because the previous one was
                         // passed to the UI thread and is still being added there.
@@ -316,13 +316,13 @@ namespace Ewid.Gml.Extractor
 
                     wladajacyFrm.WlList.BeginUpdate();
 
-                    foreach (var wlWithReason in wlDetailsList)
+                    foreach (var wladajacy in wlDetailsList)
                     {
                         // Tworzenie nowego elementu listy
-                        ListViewItem listViewItem = new ListViewItem(wlWithReason[0]);
-                        for (int i = 1; i < wlWithReason.Count; i++)
+                        ListViewItem listViewItem = new ListViewItem(wladajacy[0]);
+                        for (int i = 1; i < wladajacy.Count; i++)
                         {
-                            listViewItem.SubItems.Add(wlWithReason[i]);
+                            listViewItem.SubItems.Add(wladajacy[i]);
                         }
 
                         wladajacyFrm.WlList.Items.Add(listViewItem);
