@@ -310,10 +310,10 @@ namespace Ewid.Gml.Extractor
                     obreb = xmlNodeObreb.InnerText;
                 }
 
-                XmlNode kwNode = xmlNode.SelectSingleNode("./egb:numerKW", nsManager);
-                if (kwNode != null)
+                XmlNode numerKWNode = xmlNode.SelectSingleNode("./egb:numerKW", nsManager);
+                if (numerKWNode != null)
                 {
-                    kW = kwNode.InnerText;
+                    kW = numerKWNode.InnerText;
                 }
 
                 XmlNode areaNode = xmlNode.SelectSingleNode("./egb:poleEwidencyjne", nsManager);
